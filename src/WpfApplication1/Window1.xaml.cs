@@ -27,7 +27,7 @@ namespace WpfApplication1
             RadTreeViewItem destination = e.Options.Destination as RadTreeViewItem;
             if (destination.DropPosition == DropPosition.BeforeOrAfter)
             {
-                if (baseItem is Car && destination.DataContext is Cars)
+                if (baseItem is Car && destination.ParentItem != null && destination.ParentItem.DataContext is Cars)
                 {
                     e.QueryResult = true;
                 }
@@ -38,7 +38,7 @@ namespace WpfApplication1
             }
             else
             {
-                if (baseItem is Car && destination.ParentItem != null && destination.ParentItem.DataContext is Cars)
+                if (baseItem is Car && destination.DataContext is Cars)
                 {
                     e.QueryResult = true;
                 }
