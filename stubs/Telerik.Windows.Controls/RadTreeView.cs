@@ -74,16 +74,14 @@ namespace Telerik.Windows.Controls
             }
 
             object item = this.draggedItem.DataContext;
-            IList target = destination.DropPosition == DropPosition.Inside
-                ? destination.ItemsSource as IList
-                : ItemsControl.ItemsControlFromItemContainer(destination).ItemsSource as IList;
             (ItemsControl.ItemsControlFromItemContainer(this.draggedItem).ItemsSource as IList).Remove(item);
             if (destination.DropPosition == DropPosition.Inside)
             {
-                target.Add(item);
+                (destination.ItemsSource as IList).Add(item);
             }
             else
             {
+                IList target = ItemsControl.ItemsControlFromItemContainer(destination).ItemsSource as IList;
                 target.Insert(target.IndexOf(destination.DataContext) + (this.dropAfter ? 1 : 0), item);
             }
 
